@@ -32,7 +32,7 @@ namespace BroadcastBL.Model.Models.Positions
 
         public DateTime Date { get; set; }
 
-        public BroadcastPositionType Type { get; }
+        public BroadcastPositionType Type { get; } = BroadcastPositionType.TEMPLATE;
 
         public int NetworkId { get; set; }
 
