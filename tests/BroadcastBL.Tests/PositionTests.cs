@@ -51,6 +51,7 @@ namespace BroadcastBL.Tests
             var template = new BroadcastTemplatePosition { WeekDay = 3, Week = 2 };
 
             template.WeekDayView = 10;
+            Assert.Equal(10, template.WeekDayView);
             Assert.Equal((null, null), (template.WeekDay, template.Week));
             Assert.True(template.IsMonthAndDateViewEnabled);
 

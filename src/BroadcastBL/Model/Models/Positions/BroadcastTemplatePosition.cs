@@ -140,13 +140,14 @@ namespace BroadcastBL.Model.Models.Positions
         public bool IsMonthAndMonthDay => MonthNum.HasValue || MonthDay.HasValue;
 
         /// <summary>
-        /// Combined selector for the UI: 10 means month mode, 0 means none, otherwise the weekday.
+        /// Combined selector for the UI: 10 means month mode (picked, or a month or day is set), 0
+        /// means none, otherwise the weekday.
         /// </summary>
         public int WeekDayView
         {
             get
             {
-                if (IsMonthAndMonthDay) {
+                if (IsMonthAndDateViewEnabled) {
                     return MONTH_DAY_INDEX;
                 }
 
