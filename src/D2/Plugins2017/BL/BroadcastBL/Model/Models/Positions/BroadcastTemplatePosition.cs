@@ -176,8 +176,8 @@ namespace D2.Plugins2017.BL.BroadcastBL.Model.Models.Positions
         #endregion
 
         /// <summary>
-        /// Int view of WeekDay for a selector: 10 while month mode is picked or a month or day is set,
-        /// otherwise WeekDay, with null shown as 0.
+        /// Int view of WeekDay for a selector: 10 while month mode is picked or a month or day is
+        /// set, otherwise WeekDay, with null shown as 0.
         /// </summary>
         public int WeekDayView
         {
