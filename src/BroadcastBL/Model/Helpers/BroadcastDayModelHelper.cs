@@ -15,7 +15,7 @@ namespace BroadcastBL.Model.Helpers
         public static void UpdatePositionHidden(this IBroadcastDay day, Action<IBroadcastPosition> on_hidden_changed = null)
         {
             var releases = day.Positions.OfType<BroadcastReleasePosition>().Select(x => (IBroadcastPosition)x).ToList();
-            var broadcast_block = day.Positions.OfType<BroadcastBlockPosition>().Select(x => (IBroadcastPosition)x).ToList();
+            var broadcast_blocks = day.Positions.OfType<BroadcastBlockPosition>().Select(x => (IBroadcastPosition)x).ToList();
             var broadcast_templates = day.Positions.OfType<BroadcastTemplatePosition>().Select(x => (IBroadcastPosition)x).ToList();
 
 
@@ -30,7 +30,7 @@ namespace BroadcastBL.Model.Helpers
 
             // The block check uses the releases list, which was all set visible first, so the
             // order of the loops matters.
-            foreach (var item in broadcast_block) {
+            foreach (var item in broadcast_blocks) {
                 var is_hidden = releases.IsPositionExist(item);
                 if (item.Hidden == is_hidden) {
                     continue;
@@ -42,7 +42,7 @@ namespace BroadcastBL.Model.Helpers
 
             foreach (var item in broadcast_templates) {
                 var is_hidden = releases.IsPositionExist(item)
-                                || broadcast_block.IsPositionExist(item);
+                                || broadcast_blocks.IsPositionExist(item);
                 if (item.Hidden == is_hidden) {
                     continue;
                 }

@@ -20,8 +20,8 @@ namespace BroadcastBL.Model.Helpers
         /// </summary>
         public static bool IsPositionExist(this ICollection<IBroadcastPosition> positions, IBroadcastPosition position)
         {
-            var time = position.Date.Date;
-            return positions.Where(x => x.Date.Date == time).Any(x => x.TimeStart == position.TimeStart && x.Duration == position.Duration);
+            var date = position.Date.Date;
+            return positions.Where(x => x.Date.Date == date).Any(x => x.TimeStart == position.TimeStart && x.Duration == position.Duration);
         }
     }
 }
