@@ -24,17 +24,17 @@ namespace BroadcastBL.Model.ModelExtensions
         /// </summary>
         public static IBroadcast UpdateModel(this IBroadcast model, IBroadcast another_model)
         {
-            var m1 = model as Broadcast;
-            if (m1 == null) {
+            var broadcast = model as Broadcast;
+            if (broadcast == null) {
                 return null;
             }
             
-            var m2 = another_model as Broadcast;
-            if (m2 == null) {
+            var another_broadcast = another_model as Broadcast;
+            if (another_broadcast == null) {
                 return null;
             }
 
-            return m1.UpdateModel(m2);
+            return broadcast.UpdateModel(another_broadcast);
         }
 
         /// <summary>
